@@ -99,15 +99,14 @@ namespace Intel.SSR.Data.PlatformObject
             #endregion
 
             #region PortNumber = 3
-            // These pins carry port number 2 though they are added to port D.
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin0", "Pin0", true, 0, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin1", "Pin1", true, 1, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin2", "Pin2", true, 2, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin3", "Pin3", true, 3, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin4", "Pin4", true, 4, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin5", "Pin5", true, 5, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin6", "Pin6", true, 6, 2));
-            GpioPorts[3].Gpios.Add(new GpioPin("Pin7", "Pin7", true, 7, 2));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin0", "Pin0", true, 0, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin1", "Pin1", true, 1, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin2", "Pin2", true, 2, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin3", "Pin3", true, 3, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin4", "Pin4", true, 4, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin5", "Pin5", true, 5, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin6", "Pin6", true, 6, 3));
+            GpioPorts[3].Gpios.Add(new GpioPin("Pin7", "Pin7", true, 7, 3));
             #endregion
 
 
