@@ -18,13 +18,12 @@ namespace Intel.SSR.Data.PlatformObject
         }
 
         /// <summary>
-        /// ValidateRange is always true here, whatever the validateRange argument holds.
+        /// ValidateRange keeps the validateRange argument, as stored by the base constructor.
         /// </summary>
         public VoltageMcuCard(string voltageName, string uiLable, byte[] highBytes, byte[] lowBytes, double attenuation, double highRange, double lowRange, bool validateRange)
             : base(voltageName, uiLable, highRange, lowRange, validateRange)
         {
             VoltageReadAccessType = VoltageReadAccessTypes.MCU_CARD;
-            ValidateRange = true;
             HighBytes = highBytes;
             LowBytes = lowBytes;
             Attenuation = attenuation;
