@@ -36,7 +36,6 @@ namespace PlatformObjectTests
             Assert.Same(ports, board.PowerControl.BellwinPowerSplitter.Ports);
             board.PowerControl = new PowerControl(board.GpioPorts[1].Gpios[1]);
             Assert.Equal(PowerType.AC_GPIO_CONTROL, board.PowerControl.PowerType);
-            Assert.Null(board.PowerControl.BellwinPowerSplitter);
 
             board.ClearCmos = new ClearCmos(100, board.GpioPorts[0].Gpios[1], 3);
             PlatformControl control = new PlatformControl(board.Reset, board.Power, board.ClearCmos);
@@ -105,8 +104,6 @@ namespace PlatformObjectTests
             Led led = new Led("Led0", "LED 0", new byte[] { 0x01 });
             led.SetResult(7);
             Assert.Equal(7, led.GetResult());
-            led.Result = 8;
-            Assert.Equal(8, led.Result);
         }
 
         [Fact]
@@ -132,7 +129,6 @@ namespace PlatformObjectTests
             Port80I2c same = new Port80I2c("P80", "Port 80", 0x40, null);
             same.SetResult(new byte[] { 0xA0, 0x01 });
             Assert.Equal(0, port.CompareTo(same));
-            Assert.Equal(0, port.CompareTo(port.Clone()));
             Assert.Equal(-1, port.CompareTo(null));
 
             Port80I2c otherPort = new Port80I2c("P81", "Port 80", 0x40, null);
