@@ -95,16 +95,16 @@ namespace Intel.SSR.Data.PlatformObject
             {
                 return -1;
             }
-            // Same array, or both null, counts as equal before names and types are checked.
-            if (this.Result == (obj as Port80).Result)
-            {
-                return 0;
-            }
             if (Port80ReadAccessTypes != (obj as Port80).Port80ReadAccessTypes || !PortName.Equals((obj as Port80).PortName) || !UiLable.Equals((obj as Port80).UiLable))
             {
                 return -1;
             }
-            // If only one side has a Result, the bytes are not compared and the method returns 0.
+            // Same array, or both null, counts as equal once names and types match; a Result on
+            // one side only counts as a difference.
+            if (this.Result == (obj as Port80).Result)
+            {
+                return 0;
+            }
             if (Result != null && (obj as Port80).Result != null)
             {
                 if (Result.Length != (obj as Port80).Result.Length)
@@ -118,8 +118,9 @@ namespace Intel.SSR.Data.PlatformObject
                         return -1;
                     }
                 }
+                return 0;
             }
-            return 0;
+            return -1;
         }
 
         #endregion

@@ -132,7 +132,11 @@ namespace PlatformObjectTests
             Assert.Equal(-1, port.CompareTo(null));
 
             Port80I2c otherPort = new Port80I2c("P81", "Port 80", 0x40, null);
-            otherPort.SetResult(new byte[] { 0xA0, 0x01 });
+            Port80I2c unread = new Port80I2c("P80", "Port 80", 0x40, null);
+            Assert.Equal(-1, unread.CompareTo(otherPort));
+            Assert.Equal(-1, unread.CompareTo(port));
+            Assert.Equal(-1, port.CompareTo(unread));
+            otherPort.SetResult(port.GetResult());
             Assert.Equal(-1, port.CompareTo(otherPort));
 
             Port80McuCard otherType = new Port80McuCard("P80", "Port 80", null);
