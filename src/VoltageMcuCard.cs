@@ -35,24 +35,22 @@ namespace Intel.SSR.Data.PlatformObject
         /// </summary>
         private int ConcatBytes(byte msb, byte lsb)
         {
-            byte[] highByte;
             byte[] bytes = new byte[4];
             bytes[2] = msb;
             bytes[3] = lsb;
-            highByte = bytes;
             if (BitConverter.IsLittleEndian)
             {
-                Array.Reverse(highByte);
+                Array.Reverse(bytes);
             }
-            return BitConverter.ToInt32(highByte, 0);
+            return BitConverter.ToInt32(bytes, 0);
         }
 
         public void SetResult(byte msb, byte lsb)
         {
-            int i = ConcatBytes(msb, lsb);
+            int count = ConcatBytes(msb, lsb);
             // Scales a 12-bit count to volts against 2.048 and the attenuation, rounded to 3
             // places. With msb 0x0F, lsb 0xFF and attenuation 2: 4095/4095*2*2.048 = 4.096.
-            Result = Math.Round(((double)i / 4095) * Attenuation * 2.048, 3);
+            Result = Math.Round(((double)count / 4095) * Attenuation * 2.048, 3);
         }
     }
 }
