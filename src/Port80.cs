@@ -95,25 +95,26 @@ namespace Intel.SSR.Data.PlatformObject
             {
                 return -1;
             }
-            if (Port80ReadAccessTypes != (obj as Port80).Port80ReadAccessTypes || !PortName.Equals((obj as Port80).PortName) || !UiLable.Equals((obj as Port80).UiLable))
+            Port80 otherPort = obj as Port80;
+            if (Port80ReadAccessTypes != otherPort.Port80ReadAccessTypes || !PortName.Equals(otherPort.PortName) || !UiLable.Equals(otherPort.UiLable))
             {
                 return -1;
             }
             // Same array, or both null, counts as equal once names and types match; a Result on
             // one side only counts as a difference.
-            if (this.Result == (obj as Port80).Result)
+            if (this.Result == otherPort.Result)
             {
                 return 0;
             }
-            if (Result != null && (obj as Port80).Result != null)
+            if (Result != null && otherPort.Result != null)
             {
-                if (Result.Length != (obj as Port80).Result.Length)
+                if (Result.Length != otherPort.Result.Length)
                 {
                     return -1;
                 }
                 for (int i = 0; i < Result.Length; i++ )
                 {
-                    if (Result[i] != (obj as Port80).Result[i])
+                    if (Result[i] != otherPort.Result[i])
                     {
                         return -1;
                     }
